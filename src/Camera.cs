@@ -35,7 +35,7 @@ namespace RenveNex
         public static List<Camera> LoadFromDb()
         {
             List<Camera> camColl = new List<Camera>();
-            OdbcCommand odbcComm = new OdbcCommand("select c.ID, c.name from cameras c", ConnectToDb.connection);
+            using (OdbcCommand odbcComm = new OdbcCommand("select c.ID, c.name from cameras c", ConnectToDb.connection))
             using (OdbcDataReader dr = odbcComm.ExecuteReader())
             {
                 while (dr.Read())

@@ -206,6 +206,8 @@ namespace RenveNex
                     this.dtMainTo = dr.GetDateTime(0);
                     this.dtMainFrom = dr.GetDateTime(0);
                 }
+                dr.Close();
+                odbcComm.Dispose();
             }
             else if (tpShowVhc == TypeDatasToShow.storno)
             {
@@ -220,6 +222,8 @@ namespace RenveNex
                     this.dtMainTo = dr.GetDateTime(0);
                     this.dtMainFrom = dr.GetDateTime(0);
                 }
+                dr.Close();
+                odbcComm.Dispose();
             }
             else if (tpShowVhc == TypeDatasToShow.userLogin || tpShowVhc == TypeDatasToShow.userLogOut || tpShowVhc == TypeDatasToShow.smenaStart || tpShowVhc == TypeDatasToShow.smenaStop || tpShowVhc == TypeDatasToShow.presunyMeziUcty)
             {
@@ -250,6 +254,7 @@ namespace RenveNex
                     }
                 }
                 lvCam.Items.Clear();
+                ((Camera)lvCam.Tag).getVideosCompleted -= new Camera.EventGetVideoCompleted(cmr_GetVideosCompleted);
             }
 
             List<Camera> camColl = new List<Camera>();

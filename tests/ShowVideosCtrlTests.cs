@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -95,11 +96,27 @@ public class ShowVideosCtrlTests
         return texts;
     }
 
+    /// <summary>
+    /// Statements prepared on the server, this query's own among them.
+    /// </summary>
+    private static string PreparedStatements()
+    {
+        using (OdbcCommand command = new OdbcCommand("show global status like 'Prepared_stmt_count'", ConnectToDb.connection))
+        using (OdbcDataReader reader = command.ExecuteReader())
+        {
+            reader.Read();
+            return reader.GetString(1);
+        }
+    }
+
     [TestCase(Kind.platba, 1, "11:59:30", "12:00:30")]
     [TestCase(Kind.storno, 3, "18:29:30", "18:30:30")]
     public void EventTimeIsReadFromDatabase(Kind kind, int id, string from, string to)
     {
+        string prepared = PreparedStatements();
         Inicialize(kind, id);
+
+        Assert.AreEqual(prepared, PreparedStatements(), "statements left open on the connection");
 
         Assert.AreEqual(from, Get<DateTimePicker>("dtFrom").Value.ToString("HH:mm:ss"));
         Assert.AreEqual(to, Get<DateTimePicker>("dtTo").Value.ToString("HH:mm:ss"));
