@@ -20,7 +20,7 @@ namespace RenveNex
     public partial class ShowVideosCtrl : UserControl
     {
         [DllImport("kernel32.dll")]
-        public static extern Int32 GetProfilestring(String lpAppName, String lpKeyName, String lpDefault, String lpReturnedstring, Int32 nSize);
+        public static extern Int32 GetProfileString(String lpAppName, String lpKeyName, String lpDefault, String lpReturnedString, Int32 nSize);
 
         /// <summary>
         /// Seconds before the event. Inicialize and RefeshView subtract it from dtMainFrom for
