@@ -191,8 +191,8 @@ namespace RenveNex
         private void InicializeTimeEventColl(List<object> idColl, List<TypeDatasToShow> tpDateShowColl)
         {
             dtTimeEvetColl.Clear();
-            TypeDatasToShow tpShowVhc = tpDateShowColl[0];
-            if (tpShowVhc == TypeDatasToShow.platba || tpShowVhc == TypeDatasToShow.slevy)
+            TypeDatasToShow tpDateShow = tpDateShowColl[0];
+            if (tpDateShow == TypeDatasToShow.platba || tpDateShow == TypeDatasToShow.slevy)
             {
                 // ODBC binds ? markers by position, so the parameter name below is not used for
                 // matching.
@@ -209,7 +209,7 @@ namespace RenveNex
                 dr.Close();
                 odbcComm.Dispose();
             }
-            else if (tpShowVhc == TypeDatasToShow.storno)
+            else if (tpDateShow == TypeDatasToShow.storno)
             {
                 OdbcCommand odbcComm = new OdbcCommand("select s.cas from snop s where s.ID = ?", ConnectToDb.connection);
                 odbcComm.Parameters.AddWithValue("@id", idColl[0]);
@@ -225,7 +225,7 @@ namespace RenveNex
                 dr.Close();
                 odbcComm.Dispose();
             }
-            else if (tpShowVhc == TypeDatasToShow.userLogin || tpShowVhc == TypeDatasToShow.userLogOut || tpShowVhc == TypeDatasToShow.smenaStart || tpShowVhc == TypeDatasToShow.smenaStop || tpShowVhc == TypeDatasToShow.presunyMeziUcty)
+            else if (tpDateShow == TypeDatasToShow.userLogin || tpDateShow == TypeDatasToShow.userLogOut || tpDateShow == TypeDatasToShow.smenaStart || tpDateShow == TypeDatasToShow.smenaStop || tpDateShow == TypeDatasToShow.presunyMeziUcty)
             {
                 dtTimeEvetColl.Add((DateTime)idColl[0]);
 
