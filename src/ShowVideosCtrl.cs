@@ -257,10 +257,9 @@ namespace RenveNex
                 ((Camera)lvCam.Tag).getVideosCompleted -= new Camera.EventGetVideoCompleted(cmr_GetVideosCompleted);
             }
 
-            List<Camera> camColl = new List<Camera>();
             // The camera objects are new on each call. The completion callback finds its row by
             // reference equality between the row Tag and e.CameraSend.
-            camColl = Camera.LoadFromDb();
+            List<Camera> camColl = Camera.LoadFromDb();
 
             this.treeListViewCams.Items.Clear();
             this.sendQueryOnVideos = 0;
