@@ -238,10 +238,10 @@ namespace RenveNex
         /// Keys (camera id + row text) of the videos checked before a reload, so the checks can be
         /// restored when the same rows come back.
         /// </summary>
-        private List<string> selectedurls = new List<string>();
+        private List<string> selectedVideoKeys = new List<string>();
         private void FillCameras(List<DateTime> dtTimeEvetColl)
         {
-            this.selectedurls.Clear();
+            this.selectedVideoKeys.Clear();
             // The checked children are harvested before the rows are cleared, since the tree is
             // rebuilt from scratch below.
             foreach (TreeListViewItem lvCam in this.treeListViewCams.Items)
@@ -250,7 +250,7 @@ namespace RenveNex
                 {
                     if (lvCam.Items[i].Checked)
                     {
-                        this.selectedurls.Add(((Camera)lvCam.Tag).id + lvCam.Items[i].Text);
+                        this.selectedVideoKeys.Add(((Camera)lvCam.Tag).id + lvCam.Items[i].Text);
                     }
                 }
                 lvCam.Items.Clear();
@@ -356,13 +356,13 @@ namespace RenveNex
                             rs.Add(videoDescr[11]);
                             itVideo.Tag = rs;
 
-                            for (int i = 0; i < selectedurls.Count; i++)
+                            for (int i = 0; i < selectedVideoKeys.Count; i++)
                             {
-                                if (selectedurls[i] == e.CameraSend.id + videoDescr[0])
+                                if (selectedVideoKeys[i] == e.CameraSend.id + videoDescr[0])
                                 {
                                     itVideo.Checked = true;
                                     // The matched key is removed so it cannot check another row.
-                                    selectedurls.RemoveAt(i);
+                                    selectedVideoKeys.RemoveAt(i);
                                 }
                             }
 
